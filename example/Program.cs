@@ -46,7 +46,6 @@ namespace CoDocker.Example
             {
                 string sourcePath = args[i];
                 string fileName = Path.GetFileName(sourcePath);
-                string htmlPath = Path.Combine(settings.LastHTMLOutputDirectory, fileName + "." + settings.OutputFileExtension.ToString().ToLower());
                 File_Base file;
                 File_Base container = null;
                 InputFileTypeEnum inputFileType;
@@ -78,7 +77,7 @@ namespace CoDocker.Example
                         Console.WriteLine("Skipped " + sourcePath + ": unknown file type");
                         continue;
                 }
-                file.HTMLFilePathAndName = htmlPath;
+                file.HTMLFilePathAndName = Path.Combine(settings.LastHTMLOutputDirectory, fileName + "." + settings.OutputFileExtension.ToString().ToLower());
 
                 SubstitutionValueContainer substitutionValues = new SubstitutionValueContainer(inputFileType, file);
                 substitutionValues.Title = title;
@@ -103,7 +102,6 @@ namespace CoDocker.Example
                 {
                     serializer.WriteObject(stream, settings);
                 }
-                settings.SettingsNeedToBeSaved = false;
                 Console.WriteLine("Settings saved to " + settingsFile);
             }
             return 0;

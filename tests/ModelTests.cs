@@ -11,7 +11,6 @@ namespace CoDocker.Tests
         {
             File_SLN solution = new File_SLN("/src/App.sln");
             File_CSPROJ project = new File_CSPROJ("/src/App/App.csproj", solution);
-            project.HTMLFilePathAndName = "/out/App.csproj.html";
             File_CS source = new File_CS("/src/App/Program.cs", "/out/Program.cs.html", project);
 
             Assert.Same(solution, source.CSPROJContainer.SLNContainer);

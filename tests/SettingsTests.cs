@@ -14,11 +14,11 @@ namespace CoDocker.Tests
             get { return Environment.GetFolderPath(Environment.SpecialFolder.Personal); }
         }
 
-        static void AssertAllUseFlags(ApplicationExplicitSettings settings, bool expected)
+        static void AssertAllUseFlagsTrue(ApplicationExplicitSettings settings)
         {
             Assert.All(new[] { settings.UseCSProjCSBanner, settings.UseCSProjCSFooter, settings.UseCSProjCSTitle, settings.UseCSProjCSDesc,
                                settings.UseSLNCSBanner, settings.UseSLNCSFooter, settings.UseSLNCSTitle, settings.UseSLNCSDesc },
-                       flag => Assert.Equal(expected, flag));
+                       flag => Assert.True(flag));
         }
 
         [Fact]
@@ -28,7 +28,7 @@ namespace CoDocker.Tests
             Assert.Equal(OutputFileExtensionEnum.HTML, settings.OutputFileExtension);
             Assert.Equal(StyleSheetTypeEnum.STYLESHEET_DEFAULT, settings.StyleSheetType);
             Assert.Equal("myStyleSheet.css", settings.UserStyleSheetName);
-            AssertAllUseFlags(settings, true);
+            AssertAllUseFlagsTrue(settings);
             Assert.Equal("", settings.TitleCSCode);
             Assert.Equal("", settings.BannerSLNCode);
 
@@ -36,7 +36,7 @@ namespace CoDocker.Tests
             settings.UseSLNCSBanner = settings.UseSLNCSFooter = settings.UseSLNCSTitle = settings.UseSLNCSDesc = false;
             settings.ResetToDefaults();
 
-            AssertAllUseFlags(settings, true);
+            AssertAllUseFlagsTrue(settings);
             foreach (string title in new[] { settings.TitleCSCode, settings.TitleCSProjCode, settings.TitleSLNCode })
             {
                 Assert.Equal("%INFILENAME% Source Code", title);
