@@ -54,12 +54,9 @@ namespace CoDocker
         // END Header/Footer
 
         // use banner, footer, title, desc for additional file types in cs project
+        // These flags start at the DEFAULT_USE_CS_* constants, and ResetToDefaults sets them back to the same values.
         [DataMemberAttribute]
         bool useCSProjCSBanner = DEFAULT_USE_CS_BANNER;
-        /// <summary>
-        /// These flags all start true through the DEFAULT_USE_CS_* constants. ResetToDefaults sets
-        /// them to literal true, so changing a constant does not change the reset value.
-        /// </summary>
         [DataMemberAttribute]
         bool useCSProjCSFooter = DEFAULT_USE_CS_FOOTER;
         [DataMemberAttribute]
@@ -582,11 +579,10 @@ namespace CoDocker
             this.TitleCSProjCode = DEFAULT_CSPROJTITLE_CONTENT();
             this.DescriptionCSProjCode = DEFAULT_CSPROJDESC_CONTENT();
 
-            // Literal true, not DEFAULT_USE_CS_*. Keep the two in step when changing either.
-            this.UseCSProjCSBanner = true;
-            this.UseCSProjCSFooter = true;
-            this.UseCSProjCSTitle = true;
-            this.UseCSProjCSDesc = true;
+            this.UseCSProjCSBanner = DEFAULT_USE_CS_BANNER;
+            this.UseCSProjCSFooter = DEFAULT_USE_CS_FOOTER;
+            this.UseCSProjCSTitle = DEFAULT_USE_CS_TITLE;
+            this.UseCSProjCSDesc = DEFAULT_USE_CS_DESC;
 
             // Sln Files
             this.BannerSLNCode = DEFAULT_SLNBANNER_CONTENT();
@@ -594,10 +590,10 @@ namespace CoDocker
             this.TitleSLNCode = DEFAULT_SLNTITLE_CONTENT();
             this.DescriptionSLNCode = DEFAULT_SLNDESC_CONTENT();
 
-            this.UseSLNCSBanner = true;
-            this.UseSLNCSFooter = true;
-            this.UseSLNCSTitle = true;
-            this.UseSLNCSDesc = true;
+            this.UseSLNCSBanner = DEFAULT_USE_CS_BANNER;
+            this.UseSLNCSFooter = DEFAULT_USE_CS_FOOTER;
+            this.UseSLNCSTitle = DEFAULT_USE_CS_TITLE;
+            this.UseSLNCSDesc = DEFAULT_USE_CS_DESC;
         }
 
         // Individual default value writers
