@@ -13,7 +13,7 @@ namespace CoDocker
     }
 
     /// <summary>
-    /// Numbered from 0 in this order. Outputfileextension is serialized, so reordering members
+    /// Numbered from 0 in this order. outputFileExtension is serialized, so reordering members
     /// changes what saved settings load as.
     /// </summary>
     public enum OutputFileExtensionEnum
